@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using gagebuForm;
+using Mono.Data.Sqlite;
 using Xunit;
 
 // Each test works on the form as the program builds it, on a fresh ledger.
@@ -108,5 +109,29 @@ public class GagebuFormTests : IDisposable
 
 		Assert.Equal("2 3500 1 700 1 2800", Summary("2026-12-01", "2026-12-31"));
 		Assert.Equal("1 1000 0 0 1 1000", Summary("2026-11-01", "2026-11-30"));
+
+		// Totals past Int32.MaxValue won.
+		AddContents("수입", "월급", "매각", 1000000000, "2027-02-01");
+		AddContents("수입", "월급", "매각", 1000000000, "2027-02-02");
+		AddContents("수입", "월급", "매각", 1000000000, "2027-02-03");
+		Assert.Equal("3 3000000000 0 0 3 3000000000", Summary("2027-02-01", "2027-02-28"));
+	}
+
+	// Another program holding the ledger for writing makes each insert fail after the 30-second busy
+	// wait; the shared connection must be closed again so that work goes on once it lets go.
+	[Fact]
+	public void AFailedInsertLeavesTheLedgerUsable()
+	{
+		using (SqliteConnection other = new SqliteConnection("Data Source=" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "gagebu.mdb")))
+		{
+			other.Open();
+			new SqliteCommand("BEGIN IMMEDIATE", other).ExecuteNonQuery();
+			Assert.Throws<SqliteException>(() => AddCode("수입", "월급"));
+			Assert.Throws<SqliteException>(() => AddContents("수입", "월급", "12월 월급", 3000000, "2026-12-10"));
+		}
+		AddCode("수입", "월급");
+		AddContents("수입", "월급", "12월 월급", 3000000, "2026-12-10");
+		Assert.Equal(new[] { "수입 001 월급" }, Rows("dataGridCode"));
+		Assert.Equal(new[] { "수입 월급 12월 월급 3000000 2026-12-10" }, Rows("dataGridContents"));
 	}
 }

@@ -60,16 +60,15 @@ namespace gagebuForm
 				// that as zero lets the difference be computed.
 				if(inSum.Equals("")) inSum = "0";
 				if(outSum.Equals("")) outSum = "0";
+				revCount = (Int32.Parse(inCount) - Int32.Parse(outCount)).ToString();
+				revSum = (Int64.Parse(inSum) - Int64.Parse(outSum)).ToString();
 			}
 			catch(Exception e)
 			{
+				// If a query failed, the message is shown and the differences stay empty.
 				MessageBox.Show("다음과 같은 예외가 발생하였습니다:" + e.ToString());
 			}
 			TransConn.Close();
-			// If a query failed above, the counts stay empty and Int32.Parse throws here after the
-			// message is shown.
-			revCount = (Int32.Parse(inCount) - Int32.Parse(outCount)).ToString();
-			revSum = (Int32.Parse(inSum) - Int32.Parse(outSum)).ToString();
 		}
 
 		/// <summary>

@@ -32,46 +32,64 @@ namespace gagebuForm
 		public void insertCode()
 		{
 			TransConn.Open();
-			TransAdapt.InsertCommand.Parameters[0].Value = this.gbn_code;
-			// GenCode reads from TransConn, so the connection must already be open here.
-			TransAdapt.InsertCommand.Parameters[1].Value = GenCode(this.gbn_code);
-			TransAdapt.InsertCommand.Parameters[2].Value = this.codeName;
-			TransAdapt.InsertCommand.ExecuteNonQuery();
-			TransConn.Close();
+			try
+			{
+				TransAdapt.InsertCommand.Parameters[0].Value = this.gbn_code;
+				// GenCode reads from TransConn, so the connection must already be open here.
+				TransAdapt.InsertCommand.Parameters[1].Value = GenCode(this.gbn_code);
+				TransAdapt.InsertCommand.Parameters[2].Value = this.codeName;
+				TransAdapt.InsertCommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				TransConn.Close();
+			}
 		}
 
 		public void modCode()
 		{
 			TransConn.Open();
-			// Column 0 of the selected row holds the income/spending kind and column 1 the code;
-			// together they identify the row.
-			DataGridCell _cell = dataGrid.CurrentCell;
-			object o1 = dataGrid[_cell.RowNumber, 0];
-			object o2 = dataGrid[_cell.RowNumber, 1];
-			gbn_code = Convert.ToString(o1);
-			code = Convert.ToString(o2);
+			try
+			{
+				// Column 0 of the selected row holds the income/spending kind and column 1 the code;
+				// together they identify the row.
+				DataGridCell _cell = dataGrid.CurrentCell;
+				object o1 = dataGrid[_cell.RowNumber, 0];
+				object o2 = dataGrid[_cell.RowNumber, 1];
+				gbn_code = Convert.ToString(o1);
+				code = Convert.ToString(o2);
 
-			// Parameters are positional, so their indexes must follow the order of placeholders in
-			// the update SQL: name first, then the two key columns.
-			TransAdapt.UpdateCommand.Parameters[1].Value = gbn_code;
-			TransAdapt.UpdateCommand.Parameters[2].Value = code;
-			TransAdapt.UpdateCommand.Parameters[0].Value = this.codeName;
-			TransAdapt.UpdateCommand.ExecuteNonQuery();
-			TransConn.Close();
+				// Parameters are positional, so their indexes must follow the order of placeholders in
+				// the update SQL: name first, then the two key columns.
+				TransAdapt.UpdateCommand.Parameters[1].Value = gbn_code;
+				TransAdapt.UpdateCommand.Parameters[2].Value = code;
+				TransAdapt.UpdateCommand.Parameters[0].Value = this.codeName;
+				TransAdapt.UpdateCommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				TransConn.Close();
+			}
 		}
 
 		public void delCode()
 		{
 			TransConn.Open();
-			DataGridCell _cell = dataGrid.CurrentCell;
-			object o1 = dataGrid[_cell.RowNumber, 0];
-			object o2 = dataGrid[_cell.RowNumber, 1];
-			gbn_code = Convert.ToString(o1);
-			code = Convert.ToString(o2);
-			TransAdapt.DeleteCommand.Parameters[0].Value = gbn_code;
-			TransAdapt.DeleteCommand.Parameters[1].Value = code;
-			TransAdapt.DeleteCommand.ExecuteNonQuery();
-			TransConn.Close();
+			try
+			{
+				DataGridCell _cell = dataGrid.CurrentCell;
+				object o1 = dataGrid[_cell.RowNumber, 0];
+				object o2 = dataGrid[_cell.RowNumber, 1];
+				gbn_code = Convert.ToString(o1);
+				code = Convert.ToString(o2);
+				TransAdapt.DeleteCommand.Parameters[0].Value = gbn_code;
+				TransAdapt.DeleteCommand.Parameters[1].Value = code;
+				TransAdapt.DeleteCommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				TransConn.Close();
+			}
 		}
 
 		/// <summary>

@@ -33,57 +33,75 @@ namespace gagebuForm
 		public void insertContents()
 		{
 			TransConn.Open();
-			TransAdapt.InsertCommand.Parameters[0].Value = this.gbn_code;
-			TransAdapt.InsertCommand.Parameters[1].Value = this.codeName;
-			TransAdapt.InsertCommand.Parameters[2].Value = this.contents;
-			TransAdapt.InsertCommand.Parameters[3].Value = this.money;
-			TransAdapt.InsertCommand.Parameters[4].Value = this.date;
-			TransAdapt.InsertCommand.ExecuteNonQuery();
-			TransConn.Close();
+			try
+			{
+				TransAdapt.InsertCommand.Parameters[0].Value = this.gbn_code;
+				TransAdapt.InsertCommand.Parameters[1].Value = this.codeName;
+				TransAdapt.InsertCommand.Parameters[2].Value = this.contents;
+				TransAdapt.InsertCommand.Parameters[3].Value = this.money;
+				TransAdapt.InsertCommand.Parameters[4].Value = this.date;
+				TransAdapt.InsertCommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				TransConn.Close();
+			}
 		}
 
 		public void modContents()
 		{
 			TransConn.Open();
-			DataGridCell _cell = dataGrid.CurrentCell;
-			// Columns 0, 1 and 4 of the selected row, the kind, code name and date, identify the
-			// entry to change.
-			object o1 = dataGrid[_cell.RowNumber, 0];
-			object o2 = dataGrid[_cell.RowNumber, 1];
-			object o3 = dataGrid[_cell.RowNumber, 4];
-			gbn_code = Convert.ToString(o1);
-			codeName = Convert.ToString(o2);
-			date = Convert.ToString(o3);
+			try
+			{
+				DataGridCell _cell = dataGrid.CurrentCell;
+				// Columns 0, 1 and 4 of the selected row, the kind, code name and date, identify the
+				// entry to change.
+				object o1 = dataGrid[_cell.RowNumber, 0];
+				object o2 = dataGrid[_cell.RowNumber, 1];
+				object o3 = dataGrid[_cell.RowNumber, 4];
+				gbn_code = Convert.ToString(o1);
+				codeName = Convert.ToString(o2);
+				date = Convert.ToString(o3);
 
-			// Only the contents and amount given to the constructor are written; the key values
-			// always come from the grid, not from the constructor.
-			TransAdapt.UpdateCommand.Parameters[0].Value = this.contents;
-			TransAdapt.UpdateCommand.Parameters[1].Value = this.money;
+				// Only the contents and amount given to the constructor are written; the key values
+				// always come from the grid, not from the constructor.
+				TransAdapt.UpdateCommand.Parameters[0].Value = this.contents;
+				TransAdapt.UpdateCommand.Parameters[1].Value = this.money;
 		
-			TransAdapt.UpdateCommand.Parameters[2].Value = gbn_code;
-			TransAdapt.UpdateCommand.Parameters[3].Value = codeName;
-			TransAdapt.UpdateCommand.Parameters[4].Value = date;
-			TransAdapt.UpdateCommand.ExecuteNonQuery();
-			TransConn.Close();
+				TransAdapt.UpdateCommand.Parameters[2].Value = gbn_code;
+				TransAdapt.UpdateCommand.Parameters[3].Value = codeName;
+				TransAdapt.UpdateCommand.Parameters[4].Value = date;
+				TransAdapt.UpdateCommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				TransConn.Close();
+			}
 		}
 
 		public void delContents()
 		{
 			TransConn.Open();
-			// Deletion always uses the grid's current row, so it must point at the entry intended
-			// for removal.
-			DataGridCell _cell = dataGrid.CurrentCell;
-			object o1 = dataGrid[_cell.RowNumber, 0];
-			object o2 = dataGrid[_cell.RowNumber, 1];
-			object o3 = dataGrid[_cell.RowNumber, 4];
-			gbn_code = Convert.ToString(o1);
-			codeName = Convert.ToString(o2);
-			date = Convert.ToString(o3);
-			TransAdapt.DeleteCommand.Parameters[0].Value = gbn_code;
-			TransAdapt.DeleteCommand.Parameters[1].Value = codeName;
-			TransAdapt.DeleteCommand.Parameters[2].Value = date;
-			TransAdapt.DeleteCommand.ExecuteNonQuery();
-			TransConn.Close();
+			try
+			{
+				// Deletion always uses the grid's current row, so it must point at the entry intended
+				// for removal.
+				DataGridCell _cell = dataGrid.CurrentCell;
+				object o1 = dataGrid[_cell.RowNumber, 0];
+				object o2 = dataGrid[_cell.RowNumber, 1];
+				object o3 = dataGrid[_cell.RowNumber, 4];
+				gbn_code = Convert.ToString(o1);
+				codeName = Convert.ToString(o2);
+				date = Convert.ToString(o3);
+				TransAdapt.DeleteCommand.Parameters[0].Value = gbn_code;
+				TransAdapt.DeleteCommand.Parameters[1].Value = codeName;
+				TransAdapt.DeleteCommand.Parameters[2].Value = date;
+				TransAdapt.DeleteCommand.ExecuteNonQuery();
+			}
+			finally
+			{
+				TransConn.Close();
+			}
 		}
 	} 
 }
