@@ -11,7 +11,7 @@ namespace RecursionMethod
             if (number <= 1)
                 return 1;
             else
-                return (number) * Factorial(number - 1);              
+                return number * Factorial(number - 1);              
         }
 
         public static void Main(string[] args)

@@ -76,8 +76,8 @@ namespace gagebuForm
 		/// </summary>
 		private void AddDateParameters(OleDbCommand cmd)
 		{
-			cmd.Parameters.AddWithValue("@preDate", (object)preDate ?? "");
-			cmd.Parameters.AddWithValue("@afterDate", (object)afterDate ?? "");
+			cmd.Parameters.AddWithValue("@preDate", preDate ?? "");
+			cmd.Parameters.AddWithValue("@afterDate", afterDate ?? "");
 		}
       
 	}

@@ -102,7 +102,7 @@ namespace gagebuForm
 			string Lcode = null;
 			string sql = "SELECT Max(계정코드)  FROM 계정리스트 WHERE 수입지출구분=?";
 			OleDbCommand cmd = new OleDbCommand(sql, TransConn);
-			cmd.Parameters.AddWithValue("@gbn_code", (object)gbn_code ?? "");
+			cmd.Parameters.AddWithValue("@gbn_code", gbn_code ?? "");
 			OleDbDataReader rd = cmd.ExecuteReader();
 
 			try
