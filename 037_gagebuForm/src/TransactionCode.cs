@@ -54,10 +54,8 @@ namespace gagebuForm
 				// Column 0 of the selected row holds the income/spending kind and column 1 the code;
 				// together they identify the row.
 				DataGridCell _cell = dataGrid.CurrentCell;
-				object o1 = dataGrid[_cell.RowNumber, 0];
-				object o2 = dataGrid[_cell.RowNumber, 1];
-				gbn_code = Convert.ToString(o1);
-				code = Convert.ToString(o2);
+				gbn_code = Convert.ToString(dataGrid[_cell.RowNumber, 0]);
+				code = Convert.ToString(dataGrid[_cell.RowNumber, 1]);
 
 				// Parameters are positional, so their indexes must follow the order of placeholders in
 				// the update SQL: name first, then the two key columns.
@@ -78,10 +76,8 @@ namespace gagebuForm
 			try
 			{
 				DataGridCell _cell = dataGrid.CurrentCell;
-				object o1 = dataGrid[_cell.RowNumber, 0];
-				object o2 = dataGrid[_cell.RowNumber, 1];
-				gbn_code = Convert.ToString(o1);
-				code = Convert.ToString(o2);
+				gbn_code = Convert.ToString(dataGrid[_cell.RowNumber, 0]);
+				code = Convert.ToString(dataGrid[_cell.RowNumber, 1]);
 				TransAdapt.DeleteCommand.Parameters[0].Value = gbn_code;
 				TransAdapt.DeleteCommand.Parameters[1].Value = code;
 				TransAdapt.DeleteCommand.ExecuteNonQuery();

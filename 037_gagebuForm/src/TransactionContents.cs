@@ -56,12 +56,9 @@ namespace gagebuForm
 				DataGridCell _cell = dataGrid.CurrentCell;
 				// Columns 0, 1 and 4 of the selected row, the kind, code name and date, identify the
 				// entry to change.
-				object o1 = dataGrid[_cell.RowNumber, 0];
-				object o2 = dataGrid[_cell.RowNumber, 1];
-				object o3 = dataGrid[_cell.RowNumber, 4];
-				gbn_code = Convert.ToString(o1);
-				codeName = Convert.ToString(o2);
-				date = Convert.ToString(o3);
+				gbn_code = Convert.ToString(dataGrid[_cell.RowNumber, 0]);
+				codeName = Convert.ToString(dataGrid[_cell.RowNumber, 1]);
+				date = Convert.ToString(dataGrid[_cell.RowNumber, 4]);
 
 				// Only the contents and amount given to the constructor are written; the key values
 				// always come from the grid, not from the constructor.
@@ -87,12 +84,9 @@ namespace gagebuForm
 				// Deletion always uses the grid's current row, so it must point at the entry intended
 				// for removal.
 				DataGridCell _cell = dataGrid.CurrentCell;
-				object o1 = dataGrid[_cell.RowNumber, 0];
-				object o2 = dataGrid[_cell.RowNumber, 1];
-				object o3 = dataGrid[_cell.RowNumber, 4];
-				gbn_code = Convert.ToString(o1);
-				codeName = Convert.ToString(o2);
-				date = Convert.ToString(o3);
+				gbn_code = Convert.ToString(dataGrid[_cell.RowNumber, 0]);
+				codeName = Convert.ToString(dataGrid[_cell.RowNumber, 1]);
+				date = Convert.ToString(dataGrid[_cell.RowNumber, 4]);
 				TransAdapt.DeleteCommand.Parameters[0].Value = gbn_code;
 				TransAdapt.DeleteCommand.Parameters[1].Value = codeName;
 				TransAdapt.DeleteCommand.Parameters[2].Value = date;
